@@ -214,6 +214,7 @@ namespace DORTEVIK {
         }
 
         private void DORTEVIK_Form_Load(object sender, EventArgs e) {
+            this.LoadAircraftTypes();
             this.UpdateGUI();
             MainFormGraphic();
         }
