@@ -348,8 +348,8 @@ namespace DORTEVIK
                 SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_flag", originalWingletsFlag.ToString());
             }
             // A zero or absent dimension is written as an empty entry. The key stays empty, so it
-            // is checked again on each load, and LoadWingletsData then leaves the original at its
-            // previous value.
+            // is checked again on each load, and LoadWingletsData then takes the live value as the
+            // original.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area") == string.Empty)
             {
                 if (originalWingletsArea != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area", originalWingletsArea.ToString());
@@ -468,13 +468,13 @@ namespace DORTEVIK
                 currentWingletsArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_area"));
             }
             else currentWingletsArea = 0;
-            // Winglet originals come only from the backup section. There is no fallback to current
-            // here, because BackupWingletsData below copies the current values into the backup on
-            // first load.
+            // A backup value takes precedence. Otherwise the live value counts as the original
+            // until BackupWingletsData stores it.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area") != string.Empty)
             {
                 originalWingletsArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area"));
             }
+            else originalWingletsArea = currentWingletsArea;
             if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_sweep") != string.Empty)
             {
                 currentWingletsSweep = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_sweep"));
@@ -484,6 +484,7 @@ namespace DORTEVIK
             {
                 originalWingletsSweep = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep"));
             }
+            else originalWingletsSweep = currentWingletsSweep;
             if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_span") != string.Empty)
             {
                 currentWingletsSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_span"));
@@ -493,6 +494,7 @@ namespace DORTEVIK
             {
                 originalWingletsSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span"));
             }
+            else originalWingletsSpan = currentWingletsSpan;
             if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_angle") != string.Empty)
             {
                 currentWingletsAngle = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_angle"));
@@ -502,9 +504,9 @@ namespace DORTEVIK
             {
                 originalWingletsAngle = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle"));
             }
+            else originalWingletsAngle = currentWingletsAngle;
 
-            // On first load this copies the original flag into the backup. The dimension originals
-            // are still zero at this point, so empty entries are written for them.
+            // On first load this copies the originals, which are the live values, into the backup.
             BackupWingletsData();
         }
     }

@@ -211,6 +211,7 @@ namespace DORTEVIK.Tests
             Assert.Equal("30", JetIni.IniReadValue("airplane_geometry", "wing_winglets_sweep"));
             Assert.True(project.RestoreWingletsData());
             Assert.Equal("1", JetIni.IniReadValue("airplane_geometry", "wing_winglets_flag"));
+            Assert.Equal("10", JetIni.IniReadValue("airplane_geometry", "wing_winglets_area"));
         }
 
         [Fact]
