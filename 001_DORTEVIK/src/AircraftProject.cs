@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Compute;
 
 namespace DORTEVIK
@@ -139,18 +140,18 @@ namespace DORTEVIK
             try
             {
                 // update the roll, pitch and YAW, wing details 
-                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_roll_DORTEVIK", calculatedRoll.ToString());
-                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_pitch_DORTEVIK", calculatedPitch.ToString());
-                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_yaw_DORTEVIK", calculatedYaw.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_roll_DORTEVIK", calculatedRoll.ToString(CultureInfo.InvariantCulture));
+                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_pitch_DORTEVIK", calculatedPitch.ToString(CultureInfo.InvariantCulture));
+                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_yaw_DORTEVIK", calculatedYaw.ToString(CultureInfo.InvariantCulture));
                 // Wing span is always written, but area and aspect ratio are written only when an
                 // area was given. With a zero area, the file keeps its old area and ratio, and no
                 // ratio is computed.
-                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_span", Wingspan.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_span", Wingspan.ToString(CultureInfo.InvariantCulture));
                 if (Wingarea != 0.0)
                 {
-                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_area", Wingarea.ToString());
+                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_area", Wingarea.ToString(CultureInfo.InvariantCulture));
                     calculatedWingAspectRatio = Compute.Compute.AspectRatio(Wingspan, Wingarea);
-                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_aspect_ratio", calculatedWingAspectRatio.ToString());
+                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_aspect_ratio", calculatedWingAspectRatio.ToString(CultureInfo.InvariantCulture));
                 }
 
                 // Reloading refreshes the current values from the file. The backup keys already
@@ -174,7 +175,7 @@ namespace DORTEVIK
             {
                 // Whatever the last calculation left is written. If CalculateJetInet never
                 // succeeded, that is the field's default of zero.
-                SelectedFSXAircraft.Ini.IniWriteValue("TurbineEngineData", "inlet_area", calculatedJetInletArea.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("TurbineEngineData", "inlet_area", calculatedJetInletArea.ToString(CultureInfo.InvariantCulture));
                 LoadJetData();
                 rtnFlag = true;
             }
@@ -197,19 +198,19 @@ namespace DORTEVIK
                 SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_flag", NewWingletsFlag.ToString());
                 if (NewWingletsArea != 0.0)
                 {
-                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_area", NewWingletsArea.ToString());
+                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_area", NewWingletsArea.ToString(CultureInfo.InvariantCulture));
                 }
                 if (NewWingletsSweep != 0.0)
                 {
-                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_sweep", NewWingletsSweep.ToString());
+                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_sweep", NewWingletsSweep.ToString(CultureInfo.InvariantCulture));
                 }
                 if (NewWingletsSpan != 0.0)
                 {
-                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_span", NewWingletsSpan.ToString());
+                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_span", NewWingletsSpan.ToString(CultureInfo.InvariantCulture));
                 }
                 if (NewWingletsAngle != 0.0)
                 {
-                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_angle", NewWingletsAngle.ToString());
+                    SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_angle", NewWingletsAngle.ToString(CultureInfo.InvariantCulture));
                 }
 
                 LoadWingletsData();
@@ -234,12 +235,12 @@ namespace DORTEVIK
             try
             {
                 // restore the original roll, pitch and YAW, wing details 
-                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_roll_DORTEVIK", originalRoll.ToString());
-                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_pitch_DORTEVIK", originalPitch.ToString());
-                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_yaw_DORTEVIK", originalYaw.ToString());
-                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_span", originalWingSpan.ToString());
-                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_area", originalWingArea.ToString());
-                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_aspect_ratio", originalWingAspectRatio.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_roll_DORTEVIK", originalRoll.ToString(CultureInfo.InvariantCulture));
+                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_pitch_DORTEVIK", originalPitch.ToString(CultureInfo.InvariantCulture));
+                SelectedFSXAircraft.Ini.IniWriteValue("WEIGHT_AND_BALANCE", "empty_weight_yaw_DORTEVIK", originalYaw.ToString(CultureInfo.InvariantCulture));
+                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_span", originalWingSpan.ToString(CultureInfo.InvariantCulture));
+                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_area", originalWingArea.ToString(CultureInfo.InvariantCulture));
+                SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_aspect_ratio", originalWingAspectRatio.ToString(CultureInfo.InvariantCulture));
                 LoadDORTEVIKData();
                 rtnFlag = true;
             }
@@ -257,7 +258,7 @@ namespace DORTEVIK
 
             try
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("TurbineEngineData", "inlet_area", originalJetInletArea.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("TurbineEngineData", "inlet_area", originalJetInletArea.ToString(CultureInfo.InvariantCulture));
                 LoadJetData();
                 rtnFlag = true;
             }
@@ -279,13 +280,13 @@ namespace DORTEVIK
                 // A zero original is written as an empty entry, matching how BackupWingletsData
                 // stores a missing value, rather than as "0".
                 if (originalWingletsArea == 0) SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_area", string.Empty);
-                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_area", originalWingletsArea.ToString());
+                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_area", originalWingletsArea.ToString(CultureInfo.InvariantCulture));
                 if (originalWingletsSweep == 0) SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_sweep", string.Empty);
-                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_sweep", originalWingletsSweep.ToString());
+                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_sweep", originalWingletsSweep.ToString(CultureInfo.InvariantCulture));
                 if (originalWingletsSpan == 0) SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_span", string.Empty);
-                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_span", originalWingletsSpan.ToString());
+                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_span", originalWingletsSpan.ToString(CultureInfo.InvariantCulture));
                 if (originalWingletsAngle == 0) SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_angle", string.Empty);
-                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_angle", originalWingletsAngle.ToString());
+                else SelectedFSXAircraft.Ini.IniWriteValue("airplane_geometry", "wing_winglets_angle", originalWingletsAngle.ToString(CultureInfo.InvariantCulture));
                 LoadWingletsData();
                 rtnFlag = true;
             }
@@ -306,30 +307,30 @@ namespace DORTEVIK
             // keep the original roll, pitch and YAW, wing details in a separate section of the aircraft.cfg file
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_roll_DORTEVIK") == string.Empty)
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "empty_weight_roll_DORTEVIK", originalRoll.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "empty_weight_roll_DORTEVIK", originalRoll.ToString(CultureInfo.InvariantCulture));
             }
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_pitch_DORTEVIK") == string.Empty)
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "empty_weight_pitch_DORTEVIK", originalPitch.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "empty_weight_pitch_DORTEVIK", originalPitch.ToString(CultureInfo.InvariantCulture));
             }
 
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_yaw_DORTEVIK") == string.Empty)
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "empty_weight_yaw_DORTEVIK", originalYaw.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "empty_weight_yaw_DORTEVIK", originalYaw.ToString(CultureInfo.InvariantCulture));
             }
             // Wing values of zero are not backed up. The key stays empty, so a later load can
             // still fill it from airplane_geometry.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_span") == string.Empty && originalWingSpan != 0.0)
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_span", originalWingSpan.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_span", originalWingSpan.ToString(CultureInfo.InvariantCulture));
             }
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_area") == string.Empty && originalWingArea != 0.0)
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_area", originalWingArea.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_area", originalWingArea.ToString(CultureInfo.InvariantCulture));
             }
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_aspect_ratio") == string.Empty && originalWingAspectRatio != 0.0)
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_aspect_ratio", originalWingAspectRatio.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_aspect_ratio", originalWingAspectRatio.ToString(CultureInfo.InvariantCulture));
             }
         }
         private void BackupJetData()
@@ -338,7 +339,7 @@ namespace DORTEVIK
             // longer empty and cannot be replaced.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "inlet_area") == string.Empty)
             {
-                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "inlet_area", originalJetInletArea.ToString());
+                SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "inlet_area", originalJetInletArea.ToString(CultureInfo.InvariantCulture));
             }
         }
         private void BackupWingletsData()
@@ -352,22 +353,22 @@ namespace DORTEVIK
             // original.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area") == string.Empty)
             {
-                if (originalWingletsArea != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area", originalWingletsArea.ToString());
+                if (originalWingletsArea != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area", originalWingletsArea.ToString(CultureInfo.InvariantCulture));
                 else SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area", string.Empty);
             }
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep") == string.Empty)
             {
-                if (originalWingletsSweep != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep", originalWingletsSweep.ToString());
+                if (originalWingletsSweep != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep", originalWingletsSweep.ToString(CultureInfo.InvariantCulture));
                 else SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep", string.Empty);
             }
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span") == string.Empty)
             {
-                if (originalWingletsSpan != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span", originalWingletsSpan.ToString());
+                if (originalWingletsSpan != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span", originalWingletsSpan.ToString(CultureInfo.InvariantCulture));
                 else SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span", string.Empty);
             }
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle") == string.Empty)
             {
-                if (originalWingletsAngle != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle", originalWingletsAngle.ToString());
+                if (originalWingletsAngle != 0) SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle", originalWingletsAngle.ToString(CultureInfo.InvariantCulture));
                 else SelectedFSXAircraft.Ini.IniWriteValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle", string.Empty);
             }
         }
@@ -375,25 +376,25 @@ namespace DORTEVIK
         {
             // Unlike the other keys, these three are converted without checking for an empty
             // string first.
-            currentRoll = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("WEIGHT_AND_BALANCE", "empty_weight_roll_DORTEVIK"));
-            currentPitch = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("WEIGHT_AND_BALANCE", "empty_weight_pitch_DORTEVIK"));
-            currentYaw = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("WEIGHT_AND_BALANCE", "empty_weight_yaw_DORTEVIK"));
+            currentRoll = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("WEIGHT_AND_BALANCE", "empty_weight_roll_DORTEVIK"), CultureInfo.InvariantCulture);
+            currentPitch = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("WEIGHT_AND_BALANCE", "empty_weight_pitch_DORTEVIK"), CultureInfo.InvariantCulture);
+            currentYaw = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("WEIGHT_AND_BALANCE", "empty_weight_yaw_DORTEVIK"), CultureInfo.InvariantCulture);
 
             // A backup value takes precedence. Otherwise the live value counts as the original
             // until BackupDORTEVIKData stores it.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_roll_DORTEVIK") != string.Empty)
             {
-                originalRoll = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_roll_DORTEVIK"));
+                originalRoll = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_roll_DORTEVIK"), CultureInfo.InvariantCulture);
             }
             else originalRoll = currentRoll;
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_pitch_DORTEVIK") != string.Empty)
             {
-                originalPitch = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_pitch_DORTEVIK"));
+                originalPitch = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_pitch_DORTEVIK"), CultureInfo.InvariantCulture);
             }
             else originalPitch = currentPitch;
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_yaw_DORTEVIK") != string.Empty)
             {
-                originalYaw = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_yaw_DORTEVIK"));
+                originalYaw = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "empty_weight_yaw_DORTEVIK"), CultureInfo.InvariantCulture);
             }
             else originalYaw = currentYaw;
 
@@ -401,29 +402,29 @@ namespace DORTEVIK
             // had, which is zero on first load.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_span") != string.Empty)
             {
-                originalWingSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_span"));
+                originalWingSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_span"), CultureInfo.InvariantCulture);
             }
             else if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_span") != string.Empty)
             {
-                originalWingSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_span"));
+                originalWingSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_span"), CultureInfo.InvariantCulture);
             }
 
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_area") != string.Empty)
             {
-                originalWingArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_area"));
+                originalWingArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_area"), CultureInfo.InvariantCulture);
             }
             else if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_area") != string.Empty)
             {
-                originalWingArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_area"));
+                originalWingArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_area"), CultureInfo.InvariantCulture);
             }
 
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_aspect_ratio") != string.Empty)
             {
-                originalWingAspectRatio = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_aspect_ratio"));
+                originalWingAspectRatio = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_aspect_ratio"), CultureInfo.InvariantCulture);
             }
             else if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_aspect_ratio") != string.Empty)
             {
-                originalWingAspectRatio = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_aspect_ratio"));
+                originalWingAspectRatio = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_aspect_ratio"), CultureInfo.InvariantCulture);
             }
 
             // The backup runs after the originals are resolved, so what it stores is the value
@@ -436,12 +437,12 @@ namespace DORTEVIK
             // resetting to zero.
             if (SelectedFSXAircraft.Ini.IniReadValue("TurbineEngineData", "inlet_area") != string.Empty)
             {
-                currentJetInletArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("TurbineEngineData", "inlet_area"));
+                currentJetInletArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("TurbineEngineData", "inlet_area"), CultureInfo.InvariantCulture);
             }
 
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "inlet_area") != string.Empty)
             {
-                originalJetInletArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "inlet_area"));
+                originalJetInletArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "inlet_area"), CultureInfo.InvariantCulture);
             }
             else originalJetInletArea = currentJetInletArea;
 
@@ -465,44 +466,44 @@ namespace DORTEVIK
             }
             if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_area") != string.Empty)
             {
-                currentWingletsArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_area"));
+                currentWingletsArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_area"), CultureInfo.InvariantCulture);
             }
             else currentWingletsArea = 0;
             // A backup value takes precedence. Otherwise the live value counts as the original
             // until BackupWingletsData stores it.
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area") != string.Empty)
             {
-                originalWingletsArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area"));
+                originalWingletsArea = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_area"), CultureInfo.InvariantCulture);
             }
             else originalWingletsArea = currentWingletsArea;
             if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_sweep") != string.Empty)
             {
-                currentWingletsSweep = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_sweep"));
+                currentWingletsSweep = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_sweep"), CultureInfo.InvariantCulture);
             }
             else currentWingletsSweep = 0;
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep") != string.Empty)
             {
-                originalWingletsSweep = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep"));
+                originalWingletsSweep = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_sweep"), CultureInfo.InvariantCulture);
             }
             else originalWingletsSweep = currentWingletsSweep;
             if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_span") != string.Empty)
             {
-                currentWingletsSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_span"));
+                currentWingletsSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_span"), CultureInfo.InvariantCulture);
             }
             else currentWingletsSpan = 0;
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span") != string.Empty)
             {
-                originalWingletsSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span"));
+                originalWingletsSpan = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_span"), CultureInfo.InvariantCulture);
             }
             else originalWingletsSpan = currentWingletsSpan;
             if (SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_angle") != string.Empty)
             {
-                currentWingletsAngle = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_angle"));
+                currentWingletsAngle = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("airplane_geometry", "wing_winglets_angle"), CultureInfo.InvariantCulture);
             }
             else currentWingletsAngle = 0;
             if (SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle") != string.Empty)
             {
-                originalWingletsAngle = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle"));
+                originalWingletsAngle = Convert.ToDouble(SelectedFSXAircraft.Ini.IniReadValue("DORTEVIK_EDITOR_SECTION", "wing_winglets_angle"), CultureInfo.InvariantCulture);
             }
             else originalWingletsAngle = currentWingletsAngle;
 

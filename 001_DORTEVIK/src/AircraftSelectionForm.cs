@@ -132,7 +132,7 @@ namespace DORTEVIK
                         ResetFSXSelection();
 
                     // A missing or unreadable folder throws here; the catch below writes the
-                    // message to the console and leaves the list empty.
+                    // message to the console and the log and leaves the list empty.
                     String[] dirs = Directory.GetDirectories(ACPath);
                     foreach (String dir in dirs)
                     {
@@ -162,6 +162,7 @@ namespace DORTEVIK
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
+                    fsxAircraftLog.ErrorMsg(ex.Message);
                 }
             }
             else
@@ -178,8 +179,11 @@ namespace DORTEVIK
             // reads its engine type.
             selectedFSX = (FSXAircraft)comFSXAC.SelectedItem;
             INIManager acCfg = new INIManager(selectedFSX.InstallPath + "\\aircraft.cfg");
-            // Image.FromFile keeps the file open while the image is in use.
-            picSelectedThumb.Image = Image.FromFile(selectedFSX.ThumbnailPath);
+            // Image.FromFile keeps the file open while the image is in use, so the previous
+            // thumbnail is disposed once the new one is shown. An aircraft without one shows none.
+            Image previousThumb = picSelectedThumb.Image;
+            picSelectedThumb.Image = File.Exists(selectedFSX.ThumbnailPath) ? Image.FromFile(selectedFSX.ThumbnailPath) : null;
+            if (previousThumb != null) previousThumb.Dispose();
             LoadACStats(acCfg);
         }
 

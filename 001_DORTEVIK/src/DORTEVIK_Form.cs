@@ -3,6 +3,7 @@ using System.Windows;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using DORTEVIK.Properties;
@@ -195,10 +196,10 @@ namespace DORTEVIK {
                 double emptyWeight;
                 // Unparsable text leaves the previous operating weight and its read-only state
                 // unchanged.
-                if (!double.TryParse(txtACEmpty.Text, out emptyWeight)) {
+                if (!double.TryParse(txtACEmpty.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out emptyWeight)) {
                     return;
                 }
-                txtBOW.Text = Compute.Compute.ComputeBOW(emptyWeight, Convert.ToDouble(numCrew.Value)).ToString();
+                txtBOW.Text = Compute.Compute.ComputeBOW(emptyWeight, Convert.ToDouble(numCrew.Value)).ToString(CultureInfo.InvariantCulture);
                 // While it is derived from empty weight, the operating weight cannot be edited by
                 // hand.
                 txtBOW.ReadOnly = true;
@@ -221,13 +222,13 @@ namespace DORTEVIK {
 
         private void UpdateProjectValues() {
             currentProject.SelectedAircraftType = (AircraftType) this.comAircraftType.SelectedItem;
-            currentProject.Wingspan = Convert.ToDouble(txtWingSpan.Text);
-            currentProject.AircraftLength = Convert.ToDouble(txtLength.Text);
-            currentProject.BasicOperatingWeight = Convert.ToDouble(txtBOW.Text);
+            currentProject.Wingspan = Convert.ToDouble(txtWingSpan.Text, CultureInfo.InvariantCulture);
+            currentProject.AircraftLength = Convert.ToDouble(txtLength.Text, CultureInfo.InvariantCulture);
+            currentProject.BasicOperatingWeight = Convert.ToDouble(txtBOW.Text, CultureInfo.InvariantCulture);
 
             // Check if the aircraft has a wing area entered, this is optional
             if (this.txtWingArea.Text != string.Empty) {
-                currentProject.Wingarea = Convert.ToDouble(txtWingArea.Text);
+                currentProject.Wingarea = Convert.ToDouble(txtWingArea.Text, CultureInfo.InvariantCulture);
             }
         }
 
@@ -257,7 +258,7 @@ namespace DORTEVIK {
                     if (control is TextBox && control.Tag == null) {
                         double value;
                         // Zero counts as missing, just like empty or unparsable text.
-                        if (control.Text == string.Empty || !double.TryParse(control.Text, out value) || value == 0) {
+                        if (control.Text == string.Empty || !double.TryParse(control.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) || value == 0) {
                             errorProvider1.SetError(control, "Requires value");
                         }
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -93,6 +94,11 @@ namespace DORTEVIK.Tests
                 Assert.Equal("Single Piston", Field<Label>(selection, "labType").Text);
                 Assert.Equal("Sample Designer", Field<Label>(selection, "labCreate").Text);
                 Assert.Equal("Piston", Field<Label>(selection, "labEngine").Text);
+
+                File.Delete(list.Items.Cast<FSXAircraft>().Single(aircraft => aircraft.AircraftName == "Sample Jet").ThumbnailPath);
+                list.SelectedItem = list.Items.Cast<FSXAircraft>().Single(aircraft => aircraft.AircraftName == "Sample Jet");
+                Assert.Null(Field<PictureBox>(selection, "picSelectedThumb").Image);
+                Assert.Equal("Twin Jet", Field<Label>(selection, "labType").Text);
             }
         }
 
@@ -159,6 +165,22 @@ namespace DORTEVIK.Tests
                 Click(editor, "SaveInertia");
                 Assert.Equal("200", JetIni.IniReadValue("airplane_geometry", "wing_area"));
                 Assert.Equal("8", JetIni.IniReadValue("airplane_geometry", "wing_aspect_ratio"));
+
+                // The boxes take a decimal point and the file keeps one under a decimal comma locale.
+                CultureInfo culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Type(editor, "txtWingSpan", "40.5");
+                    Click(editor, "DORTEVIKCalculate");
+                    Click(editor, "SaveInertia");
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
+                Assert.Equal("40.5", JetIni.IniReadValue("airplane_geometry", "wing_span"));
+                Assert.Equal("8.20125", JetIni.IniReadValue("airplane_geometry", "wing_aspect_ratio"));
             }
         }
 
@@ -188,14 +210,25 @@ namespace DORTEVIK.Tests
         [Fact]
         public void JetInletIsCalculatedSavedAndRestored()
         {
-            AircraftProject project = OpenJet();
-            project.JetFanDiameter = 2;
-            Assert.True(project.CalculateJetInet());
-            Assert.True(project.SaveJetData());
-            Assert.Equal(Math.Round(Math.PI, 6), project.CurrentJetInletArea);
-            Assert.Equal("3.141593", JetIni.IniReadValue("TurbineEngineData", "inlet_area"));
-            Assert.True(project.RestoreJetData());
-            Assert.Equal("12.5", JetIni.IniReadValue("TurbineEngineData", "inlet_area"));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            // Under a decimal comma locale the file's decimal points are still read and written.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                AircraftProject project = OpenJet();
+                Assert.Equal(12.5, project.CurrentJetInletArea);
+                project.JetFanDiameter = 2;
+                Assert.True(project.CalculateJetInet());
+                Assert.True(project.SaveJetData());
+                Assert.Equal(Math.Round(Math.PI, 6), project.CurrentJetInletArea);
+                Assert.Equal("3.141593", JetIni.IniReadValue("TurbineEngineData", "inlet_area"));
+                Assert.True(project.RestoreJetData());
+                Assert.Equal("12.5", JetIni.IniReadValue("TurbineEngineData", "inlet_area"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
