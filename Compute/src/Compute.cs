@@ -15,9 +15,9 @@ namespace Compute
 		{
 			return Math.Pow (length, 2) / pitchRy * bow;
 		}
-		public static double ComputeIZ (double yawRz, double m, double bow, double feetPerSec)
+		public static double ComputeIZ (double yawRz, double averageLength, double bow, double feetPerSec)
 		{
-			return Math.Pow (m, 2) / yawRz * bow;
+			return Math.Pow (averageLength, 2) / yawRz * bow;
 		}
 		public static double CorrectRollPitch (double roll, double yaw)
 		{

@@ -117,7 +117,7 @@ namespace DORTEVIK
         /// With a fan diameter of zero, this returns false and leaves the previous calculated inlet
         /// area unchanged.
         /// </summary>
-        public bool CalculateJetInet()
+        public bool CalculateJetInlet()
         {
             bool rtnFlag = false;
             double Fan_Diameter = 0.0;
@@ -173,7 +173,7 @@ namespace DORTEVIK
 
             try
             {
-                // Whatever the last calculation left is written. If CalculateJetInet never
+                // Whatever the last calculation left is written. If CalculateJetInlet never
                 // succeeded, that is the field's default of zero.
                 SelectedFSXAircraft.Ini.IniWriteValue("TurbineEngineData", "inlet_area", calculatedJetInletArea.ToString(CultureInfo.InvariantCulture));
                 LoadJetData();

@@ -218,7 +218,7 @@ namespace DORTEVIK.Tests
                 AircraftProject project = OpenJet();
                 Assert.Equal(12.5, project.CurrentJetInletArea);
                 project.JetFanDiameter = 2;
-                Assert.True(project.CalculateJetInet());
+                Assert.True(project.CalculateJetInlet());
                 Assert.True(project.SaveJetData());
                 Assert.Equal(Math.Round(Math.PI, 6), project.CurrentJetInletArea);
                 Assert.Equal("3.141593", JetIni.IniReadValue("TurbineEngineData", "inlet_area"));
