@@ -105,13 +105,11 @@ namespace DORTEVIK
         {
             // Yaw uses the mean of length and span. For example, length 60 and span 40 give 50.
             double Ave_Length = (AircraftLength + Wingspan) * 0.5;
-            int rtnFlag = 0;
 
             calculatedRoll = Math.Round(Compute.Compute.ComputeIX(1870.0, Wingspan, BasicOperatingWeight, FeetPerSec), 6);
             calculatedPitch = Math.Round(Compute.Compute.ComputeIY(810.0, AircraftLength, BasicOperatingWeight, FeetPerSec), 6);
             calculatedYaw = Math.Round(Compute.Compute.ComputeIZ(770.0, Ave_Length, BasicOperatingWeight, FeetPerSec), 6);
-            rtnFlag = 1;
-            return rtnFlag;
+            return 1;
         }
         /// <summary>
         /// With a fan diameter of zero, this returns false and leaves the previous calculated inlet
@@ -120,11 +118,9 @@ namespace DORTEVIK
         public bool CalculateJetInlet()
         {
             bool rtnFlag = false;
-            double Fan_Diameter = 0.0;
             if (JetFanDiameter != 0.0)
             {
-                Fan_Diameter = JetFanDiameter;
-                calculatedJetInletArea = Math.Round(Compute.Compute.ComputeInletArea(Fan_Diameter), 6);
+                calculatedJetInletArea = Math.Round(Compute.Compute.ComputeInletArea(JetFanDiameter), 6);
                 rtnFlag = true;
             }
             return rtnFlag;

@@ -153,11 +153,11 @@ namespace DORTEVIK {
                     aircraftType = new AircraftType();
                     // Every AircraftType node must have ID, Name, Roll, Pitch and Yaw children
                     // holding values Convert can parse.
-                    aircraftType.TypeID = Convert.ToInt32(typeNode.SelectSingleNode("ID").InnerText.ToString());
-                    aircraftType.TypeName = typeNode.SelectSingleNode("Name").InnerText.ToString();
-                    aircraftType.RollRx = Convert.ToDouble(typeNode.SelectSingleNode("Roll").InnerText.ToString());
-                    aircraftType.PitchRy = Convert.ToDouble(typeNode.SelectSingleNode("Pitch").InnerText.ToString());
-                    aircraftType.YawRz = Convert.ToDouble(typeNode.SelectSingleNode("Yaw").InnerText.ToString());
+                    aircraftType.TypeID = Convert.ToInt32(typeNode.SelectSingleNode("ID").InnerText);
+                    aircraftType.TypeName = typeNode.SelectSingleNode("Name").InnerText;
+                    aircraftType.RollRx = Convert.ToDouble(typeNode.SelectSingleNode("Roll").InnerText);
+                    aircraftType.PitchRy = Convert.ToDouble(typeNode.SelectSingleNode("Pitch").InnerText);
+                    aircraftType.YawRz = Convert.ToDouble(typeNode.SelectSingleNode("Yaw").InnerText);
                     this.aircraftTypes.Add(aircraftType);
                 }
 
