@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -82,6 +83,23 @@ namespace DORTEVIK.Tests
             DORTEVIK_Form editor = new DORTEVIK_Form(OpenJet(), AppDomain.CurrentDomain.BaseDirectory);
             editor.Show();
             return editor;
+        }
+
+        /// <summary>
+        /// Runs the body under a decimal comma locale, then puts the culture back.
+        /// </summary>
+        protected static void UnderDecimalComma(Action body)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                body();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         protected static void Calculate(DORTEVIK_Form editor, string span, string length, string bow)

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -167,18 +166,12 @@ namespace DORTEVIK.Tests
                 Assert.Equal("8", JetIni.IniReadValue("airplane_geometry", "wing_aspect_ratio"));
 
                 // The boxes take a decimal point and the file keeps one under a decimal comma locale.
-                CultureInfo culture = CultureInfo.CurrentCulture;
-                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-                try
+                UnderDecimalComma(() =>
                 {
                     Type(editor, "txtWingSpan", "40.5");
                     Click(editor, "DORTEVIKCalculate");
                     Click(editor, "SaveInertia");
-                }
-                finally
-                {
-                    CultureInfo.CurrentCulture = culture;
-                }
+                });
                 Assert.Equal("40.5", JetIni.IniReadValue("airplane_geometry", "wing_span"));
                 Assert.Equal("8.20125", JetIni.IniReadValue("airplane_geometry", "wing_aspect_ratio"));
             }
@@ -210,10 +203,8 @@ namespace DORTEVIK.Tests
         [Fact]
         public void JetInletIsCalculatedSavedAndRestored()
         {
-            CultureInfo culture = CultureInfo.CurrentCulture;
             // Under a decimal comma locale the file's decimal points are still read and written.
-            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            try
+            UnderDecimalComma(() =>
             {
                 AircraftProject project = OpenJet();
                 Assert.Equal(12.5, project.CurrentJetInletArea);
@@ -224,11 +215,7 @@ namespace DORTEVIK.Tests
                 Assert.Equal("3.141593", JetIni.IniReadValue("TurbineEngineData", "inlet_area"));
                 Assert.True(project.RestoreJetData());
                 Assert.Equal("12.5", JetIni.IniReadValue("TurbineEngineData", "inlet_area"));
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]
